@@ -1,0 +1,9 @@
+/// <summary>
+/// Declared outside any namespace, so the name is global to the project.
+/// </summary>
+public enum NavMode
+{
+    Third,
+    Cockpit,
+    None
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class disgetcar : MonoBehaviour {
+
+    // Use this for initialization
+    void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+
+        foreach (GameObject bbeh in GameObject.FindGameObjectsWithTag("EnemyCar"))
+        {
+            // Checked every frame: any EnemyCar more than 200 units away starts LevelComplete with
+            // argument 3.
+            if (Vector3.Distance(transform.position,bbeh.transform.position)>200)
+            {
+                	GameObject.Find ("GameManager").GetComponent<GameManager> ().StartCoroutine ("LevelComplete", 3);
+            }
+        }
+	
+	}
+}
