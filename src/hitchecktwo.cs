@@ -33,14 +33,14 @@ public class hitchecktwo : MonoBehaviour {
                 {
                     Debug.Log("ps");
 
-                    // The struck collider must carry EnemyAI; canBeHit stops one contact from
+                    // The struck collider must carry enemyaitwo; canBeHit stops one contact from
                     // counting twice.
-                    if (ps.hitting && col.GetComponent<EnemyAI>().canBeHit)
+                    if (ps.hitting && col.GetComponent<enemyaitwo>().canBeHit)
                     {
                         
                         {
-                            col.GetComponent<EnemyAI>().SetCanBeHit();
-                            col.gameObject.GetComponent<EnemyAI>().GetHit();
+                            col.GetComponent<enemyaitwo>().SetCanBeHit();
+                            col.gameObject.GetComponent<enemyaitwo>().GetHit();
                             Debug.Log("Player hit");
                         }
                     }
