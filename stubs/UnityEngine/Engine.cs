@@ -30,19 +30,19 @@ namespace UnityEngine {
 			Time.time += Time.deltaTime;
 			scripts.RemoveAll (s => s.destroyed);
 			foreach (MonoBehaviour s in scripts.ToArray ()) {
-				if (!s.awoken && s.gameObject.activeInHierarchy) {
+				if (!s.awoken && Live (s)) {
 					s.awoken = true;
 					Call (s, "Awake");
 				}
 			}
 			foreach (MonoBehaviour s in scripts.ToArray ()) {
-				if (!s.started && s.awoken && s.enabled && s.gameObject.activeInHierarchy) {
+				if (!s.started && s.awoken && s.enabled && Live (s)) {
 					s.started = true;
 					Call (s, "Start");
 				}
 			}
 			foreach (MonoBehaviour s in scripts.ToArray ()) {
-				if (s.started && s.enabled && s.gameObject.activeInHierarchy && !s.destroyed) {
+				if (s.started && s.enabled && Live (s)) {
 					Call (s, "Update");
 				}
 			}
@@ -56,6 +56,10 @@ namespace UnityEngine {
 			if (pendingLevel >= 0) {
 				Load (pendingLevel);
 			}
+		}
+
+		static bool Live (MonoBehaviour s) {
+			return !s.destroyed && s.gameObject.activeInHierarchy;
 		}
 
 		/// <summary>
