@@ -47,7 +47,7 @@ namespace UnityEngine {
 				}
 			}
 			foreach (Coroutine c in coroutines.ToArray ()) {
-				if (!c.owner || !c.owner.gameObject.activeInHierarchy) {
+				if (!Live (c.owner)) {
 					End (c);
 				} else if (coroutines.Contains (c) && c.frame < frame && Time.time >= c.resumeAt) {
 					Step (c);
