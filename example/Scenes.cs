@@ -128,7 +128,7 @@ public static class Scenes {
 		ui.playercontrols = Make ("playercontrols");
 		ui.helicontrols = Make ("helicontrols");
 		// The helicopter flown on stage 10, where the player is hidden.
-		ui.helicopter = At (Tag (Child (ui.helicontrols, "helicopter"), "Player"), 0, 50, 0);
+		ui.helicopter = At (Tag (Child (ui.helicontrols, "helicopter", typeof (BoxCollider)), "Player"), 0, 50, 0);
 		ui.lift1 = Make ("lift1", typeof (Animator));
 		ui.lift2 = Make ("lift2", typeof (Animator));
 		ui.lift3 = Make ("lift3", typeof (Animator));

@@ -414,7 +414,8 @@ public class GameTests {
 		foreach (int[] stageMaxAfter in new[] { new[] { 5, 5, 6 }, new[] { 2, 5, 5 }, new[] { 10, 10, 10 } }) {
 			Run ("set MaxSceneOne " + stageMaxAfter [1]);
 			Play (stageMaxAfter [0]);
-			Run ("click UIController LevelComlete");
+			Run ("enter " + (stageMaxAfter [0] == 10 ? "helicontrols/helicopter" : "Player") + " wincoll", "wait 2.1");
+			Assert.True (Active ("LevelCompleteP"));
 			Assert.Equal (stageMaxAfter [2], PlayerPrefs.GetInt ("MaxSceneOne"));
 		}
 	}
