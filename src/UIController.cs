@@ -190,9 +190,8 @@ public class UIController : MonoBehaviour {
 				Debug.Log ("checkpointcall");
 				
 
-				// This tests enemiesDefeated as it stands before the saved count is loaded a few
-				// lines below. The baton appears only if that value is 0 or 1.
-				if(gm.enemiesDefeated<=1){
+				// The baton appears only if the saved count of defeated enemies is 0 or 1.
+				if(PlayerPrefs.GetInt ("Enemydefeat")<=1){
 				baton.SetActive(true);
 				
 				Debug.Log ("batonactive");

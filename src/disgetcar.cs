@@ -13,13 +13,15 @@ public class disgetcar : MonoBehaviour {
 
         foreach (GameObject bbeh in GameObject.FindGameObjectsWithTag("EnemyCar"))
         {
-            // Checked every frame: any EnemyCar more than 200 units away starts LevelComplete with
-            // argument 3.
-            if (Vector3.Distance(transform.position,bbeh.transform.position)>200)
+            // Checked every frame: the first EnemyCar more than 200 units away starts LevelComplete
+            // with argument 3; levelcall lets it start only once.
+            if (Vector3.Distance(transform.position,bbeh.transform.position)>200 && !levelcall)
             {
                 	GameObject.Find ("GameManager").GetComponent<GameManager> ().StartCoroutine ("LevelComplete", 3);
+                	levelcall = true;
             }
         }
 	
 	}
+    public bool levelcall;
 }

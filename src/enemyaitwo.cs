@@ -123,9 +123,9 @@ public class enemyaitwo : MonoBehaviour
 		Debug.Log ("hitcall");
 		animator.SetBool ("FightStance", true);
 
-		// inFightingStance is only ever set to true, so at most one punch loop starts per enemy.
+		// inFightingStance keeps one punch loop per enemy until stophitting ends it.
 		if (!inFightingStance) {
-			StartCoroutine (StartPunching ());
+			StartCoroutine ("StartPunching");
 			inFightingStance = true;
 		}
 	}
@@ -133,7 +133,8 @@ public class enemyaitwo : MonoBehaviour
 	public void stophitting ()
 	{
 		animator.SetBool ("FightStance", false);
-		StopCoroutine (StartPunching ());
+		StopCoroutine ("StartPunching");
+		inFightingStance = false;
 	}
 
 	/// <summary>
@@ -166,7 +167,7 @@ public class enemyaitwo : MonoBehaviour
 				animator.SetTrigger ("Punch");
 			yield return new WaitForSeconds (reHitTime);
 			animator.SetTrigger ("HitStick");
-			StartCoroutine (StartPunching ());
+			StartCoroutine ("StartPunching");
 		}
 	}
 
@@ -225,7 +226,7 @@ public class enemyaitwo : MonoBehaviour
 
 		if (hm.health <= 0)
 		{
-			StopCoroutine(StartPunching());
+			StopCoroutine("StartPunching");
 			hitting = false;
 			// isDead ensures enemiesDefeated is counted once per enemy.
 			if (!isDead)

@@ -5,6 +5,7 @@ public class failedcall : MonoBehaviour
 
 	public GameObject CAmera;
 	public bool levelcall;
+	public bool failcall;
 	public bool iskin  = true;
 	// Use this for initialization
 	void Start ()
@@ -21,13 +22,15 @@ public class failedcall : MonoBehaviour
 
 
 	/// <summary>
-	/// Runs every physics step while overlapping, so a bus inside keeps restarting LevelFailed.
+	/// Runs every physics step while overlapping; failcall lets a bus inside start LevelFailed only
+	/// once.
 	/// </summary>
 	void OnTriggerStay (Collider col)
 	{
-				if (col.gameObject.tag == "Bus") {
+				if (col.gameObject.tag == "Bus" && !failcall) {
 						CAmera.SetActive (true);
             GameObject.Find ("GameManager").GetComponent<GameManager> ().StartCoroutine ("LevelFailed", 3);
+            failcall = true;
 
         }
 

@@ -142,6 +142,9 @@ public class GameTests {
 			Assert.True (Active ("LevelCompleteP"), end);
 			Assert.False (Active ("LevelFailedP"), end);
 		}
+		Play (2);
+		Run ("move EnemyCar 0 0 500", "wait 3.1", "click UIController LoadNextLevel", "wait 1");
+		Assert.False (Active ("LevelCompleteP"));
 	}
 
 	[Fact]
@@ -196,12 +199,18 @@ public class GameTests {
 		Assert.Equal (90, Health ("Player"));
 		Run ("wait 6", "enter guard1/mixamorig:RightForeArm Player");
 		Assert.Equal (80, Health ("Player"));
+		Run ("move Player 0 0 0", "wait 6.5");
+		Assert.False (Get<enemyaitwo> ("guard1").hitting);
+		Run ("move Player 4 0 8.5", "wait 3.1");
+		Assert.True (Get<enemyaitwo> ("guard1").hitting);
 
 		Kill ("guard1");
 		Assert.Equal (0, Health ("guard1"));
 		Assert.Equal (1, Get<GameManager> ("GameManager").enemiesDefeated);
 		Assert.False (Get<enemyaitwo> ("guard1").enabled);
 		Assert.Equal (4, Find ("Bus").transform.position.x);
+		Run ("wait 6");
+		Assert.Equal ("GetHit", Get<Animator> ("guard1").trigger);
 
 		Run ("move guard2 4 0 7.5", "move guard3 4 0 5.5", "enter Player bonushit");
 		Assert.True (Active ("hitbonusbutton"));

@@ -148,6 +148,7 @@ namespace UnityEngine {
 	public sealed class Coroutine {
 		internal readonly MonoBehaviour owner;
 		internal readonly IEnumerator routine;
+		internal string name;
 		internal float resumeAt;
 		internal int frame;
 

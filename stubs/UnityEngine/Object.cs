@@ -226,17 +226,20 @@ namespace UnityEngine {
 		}
 
 		/// <summary>
-		/// The method is found by name, private too; an int value reaches a float parameter.
+		/// The method is found by name, private too; an int value reaches a float parameter. The name
+		/// is kept for StopCoroutine (string).
 		/// </summary>
 		public Coroutine StartCoroutine (string methodName, object value = null) {
-			return StartCoroutine ((IEnumerator)Engine.Invoke (this, Engine.Method (GetType (), methodName), value));
+			Coroutine c = StartCoroutine ((IEnumerator)Engine.Invoke (this, Engine.Method (GetType (), methodName), value));
+			c.name = methodName;
+			return c;
 		}
 
 		/// <summary>
-		/// Stops only that same enumerator: a new one of the same method matches nothing.
+		/// Stops every routine of this script that was started by that method name.
 		/// </summary>
-		public void StopCoroutine (IEnumerator routine) {
-			foreach (Coroutine c in Engine.coroutines.Where (c => c.routine == routine).ToArray ()) {
+		public void StopCoroutine (string methodName) {
+			foreach (Coroutine c in Engine.coroutines.Where (c => c.owner == this && c.name == methodName).ToArray ()) {
 				Engine.End (c);
 			}
 		}
