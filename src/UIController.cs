@@ -171,7 +171,7 @@ public class UIController : MonoBehaviour {
 			// levelEnemies is the enemy count set for this stage; each stage assigns its own.
 			gm.levelEnemies=4;
 			lift1.GetComponent<Animator> ().Play ("dooranim");
-			objtext.text = "Go To The Second Floor And Find The KeyCard. Becareful From The CTTV Camera And Guards".ToString();
+			objtext.text = "Go To The Second Floor And Find The KeyCard. Becareful From The CTTV Camera And Guards";
 			// if first load 
 			if (PlayerPrefs.GetInt ("checkpoint") == 0) {
 				personpos = GameObject.Find("startpoint").transform.position;
@@ -230,7 +230,7 @@ public class UIController : MonoBehaviour {
 			baton.SetActive(true);
 			Debug.Log ("batonactive");
 			hitstick.SetActive(true);
-			objtext.text = "Find The Electric Box And Hack It To Disable The Camera".ToString();
+			objtext.text = "Find The Electric Box And Hack It To Disable The Camera";
 			// if first load 
 			if (PlayerPrefs.GetInt ("checkpoint") == 0) {
 				personpos = GameObject.Find("startpoint").transform.position;
@@ -283,7 +283,7 @@ public class UIController : MonoBehaviour {
 			baton.SetActive(true);
 			Debug.Log ("batonactive");
 			hitstick.SetActive(true);
-			objtext.text = "Great You Have Hack The Camera Successfully. Now Go To The Third Floor And Kill The Guards".ToString();
+			objtext.text = "Great You Have Hack The Camera Successfully. Now Go To The Third Floor And Kill The Guards";
 			// if first load 
 			if (PlayerPrefs.GetInt ("checkpoint") == 0) {
 				personpos = GameObject.Find("startpoint").transform.position;
@@ -334,7 +334,7 @@ public class UIController : MonoBehaviour {
 			baton.SetActive(true);
 			Debug.Log ("batonactive");
 			hitstick.SetActive(true);
-			objtext.text = "Kill The Guards And Unlock The Gate. Becareful From The Camera!".ToString();
+			objtext.text = "Kill The Guards And Unlock The Gate. Becareful From The Camera!";
 			// if first load 
 			if (PlayerPrefs.GetInt ("checkpoint") == 0) {
 				personpos = GameObject.Find("startpoint").transform.position;
@@ -386,7 +386,7 @@ public class UIController : MonoBehaviour {
 			baton.SetActive(true);
 			Debug.Log ("batonactive");
 			hitstick.SetActive(true);
-			objtext.text = "Becareful From The Laser. Hack The Camera To Unlock The Top Floor".ToString();
+			objtext.text = "Becareful From The Laser. Hack The Camera To Unlock The Top Floor";
 			// if first load 
 			if (PlayerPrefs.GetInt ("checkpoint") == 0) {
 				personpos = GameObject.Find("startpoint").transform.position;
@@ -436,7 +436,7 @@ public class UIController : MonoBehaviour {
 			baton.SetActive(true);
 			Debug.Log ("batonactive");
 			hitstick.SetActive(true);
-			objtext.text = "Save Yourself From The Guards. Find The Key On The Top Floor To Unlock The Gate".ToString();
+			objtext.text = "Save Yourself From The Guards. Find The Key On The Top Floor To Unlock The Gate";
 			// if first load 
 			if (PlayerPrefs.GetInt ("checkpoint") == 0) {
 				personpos = GameObject.Find("startpoint").transform.position;
@@ -487,7 +487,7 @@ public class UIController : MonoBehaviour {
 			baton.SetActive(true);
 			Debug.Log ("batonactive");
 			hitstick.SetActive(true);
-			objtext.text = "Get Out From The Ship. Kill The Police And Unlock The Gate!".ToString();
+			objtext.text = "Get Out From The Ship. Kill The Police And Unlock The Gate!";
 			// if first load 
 			if (PlayerPrefs.GetInt ("checkpoint") == 0) {
 				personpos = GameObject.Find("startpoint").transform.position;
@@ -538,7 +538,7 @@ public class UIController : MonoBehaviour {
 			baton.SetActive(true);
 			Debug.Log ("batonactive");
 			hitstick.SetActive(true);
-			objtext.text = "You Are Now On The Top Deck. Kill The Guards And Get In The Helicopter".ToString();
+			objtext.text = "You Are Now On The Top Deck. Kill The Guards And Get In The Helicopter";
 			// if first load 
 			if (PlayerPrefs.GetInt ("checkpoint") == 0) {
 				personpos = GameObject.Find("startpoint").transform.position;
@@ -582,7 +582,7 @@ public class UIController : MonoBehaviour {
 				helicontrols.SetActive(true);
 			}
 			gm.levelEnemies=5;
-			objtext.text = "Fly The Helicopter To The Island!".ToString();
+			objtext.text = "Fly The Helicopter To The Island!";
 			// if first load 
 			if (PlayerPrefs.GetInt ("checkpoint") == 0) {
 				person.SetActive(false);
@@ -599,7 +599,7 @@ public class UIController : MonoBehaviour {
 		} 
 		else if (lm.currentScenePart == 11) {
 			
-			textshow.GetComponent<Text>().text = "Now Go To The Car".ToString();
+			textshow.GetComponent<Text>().text = "Now Go To The Car";
 			if(GameObject.FindGameObjectWithTag("Enemy")==null){
 				
 				cylinder.SetActive (true);
@@ -613,7 +613,7 @@ public class UIController : MonoBehaviour {
 			baton.SetActive(true);
 			Debug.Log ("batonactive");
 			hitstick.SetActive(true);
-			objtext.text = "Kill The Guards And Escape In The Car".ToString();
+			objtext.text = "Kill The Guards And Escape In The Car";
 			// if first load 
 			if (PlayerPrefs.GetInt ("checkpoint") == 0) {
 				personpos = GameObject.Find("startpoint").transform.position;
