@@ -32,7 +32,7 @@ public class firstcollider : MonoBehaviour
 
 				GameObject.Find ("GameManager").GetComponent<GameManager> ().StartCoroutine ("LevelFailed", 3);
      
-			base.gameObject.GetComponent<AudioSource> ().Play ();
+			gameObject.GetComponent<AudioSource> ().Play ();
 
 		}
 

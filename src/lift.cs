@@ -25,7 +25,7 @@ public class lift : MonoBehaviour {
         {
             elevator.GetComponent<Animator>().Play(animplay);
             // Parenting the player to the elevator carries it along with the animated ride.
-            col.transform.parent = elevator.gameObject.transform;
+            col.transform.parent = elevator.transform;
             StartCoroutine(playeroff());
             camerashaska.SetActive(true);
             isenter = true;

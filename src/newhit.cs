@@ -21,7 +21,7 @@ public class newhit : MonoBehaviour {
         {
             // Entering range starts the enemy attack and turns it to face the player.
             transform.parent.gameObject.GetComponent<enemyaitwo>().starthitting();
-            transform.parent.gameObject.transform.LookAt(other.gameObject.transform.position);
+            transform.parent.LookAt(other.gameObject.transform.position);
         }
     }
     void OnTriggerExit(Collider ext)
