@@ -37,12 +37,9 @@ public class hitchecktwo : MonoBehaviour {
                     // counting twice.
                     if (ps.hitting && col.GetComponent<enemyaitwo>().canBeHit)
                     {
-                        
-                        {
-                            col.GetComponent<enemyaitwo>().SetCanBeHit();
-                            col.gameObject.GetComponent<enemyaitwo>().GetHit();
-                            Debug.Log("Player hit");
-                        }
+                        col.GetComponent<enemyaitwo>().SetCanBeHit();
+                        col.gameObject.GetComponent<enemyaitwo>().GetHit();
+                        Debug.Log("Player hit");
                     }
                 }
 
