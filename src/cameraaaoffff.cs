@@ -18,8 +18,8 @@ public class cameraaaoffff : MonoBehaviour
 
 		yield return new WaitForSeconds (3f);
 
-		foreach (GameObject of in offfff) {
-			of.SetActive (false);
+		foreach (GameObject obj in offfff) {
+			obj.SetActive (false);
 		}
 	
 	}

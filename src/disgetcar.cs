@@ -11,11 +11,11 @@ public class disgetcar : MonoBehaviour {
 	void Update () {
 
 
-        foreach (GameObject bbeh in GameObject.FindGameObjectsWithTag("EnemyCar"))
+        foreach (GameObject enemyCar in GameObject.FindGameObjectsWithTag("EnemyCar"))
         {
             // Checked every frame: the first EnemyCar more than 200 units away starts LevelComplete
             // with argument 3; levelcall lets it start only once.
-            if (Vector3.Distance(transform.position,bbeh.transform.position)>200 && !levelcall)
+            if (Vector3.Distance(transform.position,enemyCar.transform.position)>200 && !levelcall)
             {
                 	GameObject.Find ("GameManager").GetComponent<GameManager> ().StartCoroutine ("LevelComplete", 3);
                 	levelcall = true;

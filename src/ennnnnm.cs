@@ -26,9 +26,9 @@ public class ennnnnm : MonoBehaviour {
 				GameObject.Find ("playerarrow").SetActive (false);
 			}
 
-            foreach(GameObject ggf in ennnmyactive)
+            foreach(GameObject enemy in ennnmyactive)
             {
-                ggf.SetActive(true);
+                enemy.SetActive(true);
             }
         }
     }

@@ -20,13 +20,13 @@ public class healthcar : MonoBehaviour {
 		
 	}
     //collission fir car n buildings
-    void OnCollisionEnter(Collision car)
+    void OnCollisionEnter(Collision col)
     {
         // While ishit is true, every collision is ignored until aaaa clears it four seconds later.
         if (!ishit)
         {
 
-            if (car.gameObject.tag == "buildings" || car.gameObject.tag == "EnemyCar")
+            if (col.gameObject.tag == "buildings" || col.gameObject.tag == "EnemyCar")
             {
                 GetComponent<HealthManager>().health -= 10;
                 Debug.Log("Collided");
@@ -40,9 +40,9 @@ public class healthcar : MonoBehaviour {
                     gameObject.GetComponent<Rigidbody>().isKinematic = true;
 
                     GameObject.Find("GameManager").GetComponent<GameManager>().StartCoroutine("LevelFailed", 3);
-                    foreach (GameObject  oo in fire)
+                    foreach (GameObject  flame in fire)
                     {
-                        oo.SetActive(true);
+                        flame.SetActive(true);
                     }
                 }
             }
