@@ -8,13 +8,13 @@ public class cameraactive : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-		StartCoroutine (sec ());
+		StartCoroutine (switchcamera ());
 	}
 
 	/// <summary>
 	/// After one second, switches the view to sec_camera; two seconds later, destroys both cameras.
 	/// </summary>
-	IEnumerator sec ()
+	IEnumerator switchcamera ()
 	{
 		yield return new WaitForSeconds (1f);	
 		sec_camera.SetActive (true);

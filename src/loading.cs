@@ -6,13 +6,13 @@ public class loading : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
         //loadinng delay
-        StartCoroutine(st());
-        // WaitForSeconds uses scaled time, so a leftover timeScale of zero would stall st.
+        StartCoroutine(showmenu());
+        // WaitForSeconds uses scaled time, so a leftover timeScale of zero would stall showmenu.
         Time.timeScale = 1f;
       
     }
     //loadinng delay
-    IEnumerator st()
+    IEnumerator showmenu()
     {
         yield return new WaitForSeconds(4);
         Mainmenu.SetActive(true);
